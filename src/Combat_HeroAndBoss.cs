@@ -129,7 +129,7 @@ public class Combat_HeroAndBoss : MonoBehaviour
     {
         switch (Boss_Dare.instance.boss_Combat.BossName)
         {
-            case Enum_BossName.小怪:
+            case Enum_BossName.史莱姆:
                 {
                     //滑溜溜
                     if (harmType == Enum_HarmType.物理 && UnityEngine.Random.Range(0, 10) < 7)

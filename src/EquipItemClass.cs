@@ -1,5 +1,4 @@
 using UnityEngine;
-public enum Enum_EquipName { 剑, 刃, 刀, 锤 };
 /// <summary>
 /// 装备栏实例Item工具类  附带相关数据存储路径    以及属性和文字介绍
 /// </summary>

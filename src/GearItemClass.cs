@@ -1,12 +1,5 @@
 using UnityEngine;
 /// <summary>
-/// GearItem matches on these values to choose the property text, so any value added here also needs
-/// a branch in both of its if chains.
-/// </summary>
-public enum Enum_GearName { 武器, 头盔, 护甲, 战靴 };
-
-
-/// <summary>
 /// 装备栏实例Item工具类  附带装备存储路径
 /// </summary>
 public class GearItemClass

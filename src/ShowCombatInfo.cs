@@ -10,7 +10,7 @@ public class ShowCombatInfo : MonoBehaviour
     }
     
     //魔物造成伤害的文本信息
-    public void ShowBossDefend(string str,long num)
+    public void ShowBossDefend(string str,long num=0)
     {
         // Respects the player's toggle; nothing is spawned when harm display is off.
         if(ShowHarmManage.instance.ShowOrHide)
@@ -25,7 +25,7 @@ public class ShowCombatInfo : MonoBehaviour
         }
     }
     //英雄造成伤害的文本信息
-    public void ShowHeroHelper(string str,long num)
+    public void ShowHeroHelper(string str,long num=0)
     {
         if(ShowHarmManage.instance.ShowOrHide)
         {
@@ -37,7 +37,7 @@ public class ShowCombatInfo : MonoBehaviour
         }
     }
     //英雄接收伤害的文本信息
-    public void ShowHeroDefend(string str,long num)
+    public void ShowHeroDefend(string str,long num=0)
     {
         if(ShowHarmManage.instance.ShowOrHide)
         {

@@ -1,10 +1,5 @@
 using UnityEngine;
 /// <summary>
-/// SkillItem shows these names through ToString, so renaming a value changes the on-screen label.
-/// </summary>
-public enum Enum_SkillName { 增加复合宝石获得率, 增加金币能产出钻石, 增加金币获得率 };
-public enum Enum_SkillSort { 主动技能, 被动技能, Buff, Debuff}
-/// <summary>
 /// 技能栏实例Item工具类
 /// </summary>
 public class SkillItemClass

@@ -1,0 +1,49 @@
+// Stand-in for the Wind ad SDK (Wind.Advertisements), an ad service that is not rebuilt. There is no
+// ad network here: a load request is answered through the load-failed listener, and no ad ever
+// plays, so no reward comes through it.
+namespace Wind.Advertisements
+{
+    public static class Advertisement
+    {
+        public static void RequestPermission() { }
+        public static void Init(string appId, string appKey, bool debug) { }
+    }
+
+    public class Error
+    {
+        public readonly string message;
+        public Error(string message) { this.message = message; }
+        public override string ToString() { return message; }
+    }
+
+    public class RewardInfo { }
+
+    public class WindRewardVideoAdvertisement
+    {
+        public delegate void OnAdLoadSuccess_Delegate(string placementId);
+        public delegate void OnAdLoadFailed_Delegate(string placementId, Error error);
+        public delegate void OnAdPlay_Delegate(string placementId);
+        public delegate void OnAdClicked_Delegate(string placementId);
+        public delegate void OnAdClosed_Delegate(string placementId, RewardInfo info);
+        public delegate void OnAdVideoPlayEnd_Delegate(string placementId);
+        public delegate void OnAdPlayFailed_Delegate(string placementId, Error error);
+
+        static readonly WindRewardVideoAdvertisement instance = new WindRewardVideoAdvertisement();
+        OnAdLoadFailed_Delegate loadFailed;
+
+        public static WindRewardVideoAdvertisement Instance() { return instance; }
+
+        public void SetAdLoadSuccessListener(OnAdLoadSuccess_Delegate listener) { }
+        public void SetAdLoadFailedListener(OnAdLoadFailed_Delegate listener) { loadFailed = listener; }
+        public void SetAdPlayListener(OnAdPlay_Delegate listener) { }
+        public void SetAdClickedListener(OnAdClicked_Delegate listener) { }
+        public void SetAdClosedListener(OnAdClosed_Delegate listener) { }
+        public void SetAdVideoPlayEndListener(OnAdVideoPlayEnd_Delegate listener) { }
+        public void SetAdPlayFailedListener(OnAdPlayFailed_Delegate listener) { }
+
+        public void LoadRequest(string placementId)
+        {
+            loadFailed?.Invoke(placementId, new Error("no ad network"));
+        }
+    }
+}
