@@ -250,9 +250,7 @@ public class Boss_Dare : MonoBehaviour
         }
         else if (bossTemp.BossName == Enum_BossName.树怪)
         {
-            // This branch uses a boss_ key where the others use equip_ keys, so the relic count is
-            // saved under that key.
-            key_Boss = XMLManage.instance.boss_ShuGuai;
+            key_Boss = XMLManage.instance.equip_MuYuanLingLu;
             getStr = "【木源灵露】";
         }
         long equipNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(key_Boss, XMLManage.instance.data_0));

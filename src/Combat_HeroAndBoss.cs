@@ -24,6 +24,7 @@ public class Combat_HeroAndBoss : MonoBehaviour
         StartCoroutine(Skill_Boss_LangYuan_JieHeTi());//狼猿
         StartCoroutine(Skill_Boss_ShiRenMo_TunShi());//食人魔
         StartCoroutine(Skill_Boss_ShuGuai_KuMuFengChun());//枯木逢春
+        StartCoroutine(Skill_Boss_ShuGuai_ChanRao());//缠绕
     }
 
     public void Combat_Boss_Attack_Skill()
@@ -112,8 +113,7 @@ public class Combat_HeroAndBoss : MonoBehaviour
         if (Boss_Dare.instance.boss_Combat.BossName == Enum_BossName.树怪)
         {
             ShowCombatInfo.instance.ShowHeroDefend("缠绕");
-            // Each tick adds to the restriction with no cap; this routine is started nowhere in
-            // the code shown.
+            // Each tick adds to the restriction with no cap.
             Boss_Dare.instance.combat_Hero_XianZhi_Attack += 200000;
         }
         if (Boss_Dare.instance.bool_boss_switch)
