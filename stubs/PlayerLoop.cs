@@ -12,10 +12,10 @@ namespace UnityEngine
     public static class PlayerLoop
     {
         /// <summary>Unity's fixed step: FixedUpdate runs 50 times a game second.</summary>
-        public const float FrameLength = 0.02f;
+        public const double FrameLength = 0.02;
 
         public static int frameCount { get; private set; }
-        public static double time { get { return frameCount * (double)FrameLength; } }
+        public static double time { get { return frameCount * FrameLength; } }
         /// <summary>Set by Application.Quit: no frame runs after it.</summary>
         public static bool quit { get; internal set; }
         /// <summary>Exceptions that the game's callbacks threw; Unity logs them and goes on.</summary>
@@ -108,7 +108,7 @@ namespace UnityEngine
             starting.AddRange(behaviours);
         }
 
-        internal static void Schedule(float delay, GameObject owner, Action action)
+        internal static void Schedule(double delay, GameObject owner, Action action)
         {
             timers.Add(new Timer { due = time + delay, order = sequence++, owner = owner, action = action });
         }
@@ -146,7 +146,7 @@ namespace UnityEngine
                 routines.Remove(routine);
                 return;
             }
-            float wait = routine.body.Current is WaitForSeconds w ? w.seconds : FrameLength;
+            double wait = routine.body.Current is WaitForSeconds w ? w.seconds : FrameLength;
             Schedule(wait, routine.owner.gameObject, () => { if (routines.Contains(routine)) { Step(routine); } });
         }
 
