@@ -11,7 +11,7 @@ namespace Wind.Advertisements
 
     public class Error
     {
-        public readonly string message;
+        readonly string message;
         public Error(string message) { this.message = message; }
         public override string ToString() { return message; }
     }
