@@ -32,6 +32,8 @@ public class Resour_VIP : MonoBehaviour
     private Button vip_Button;
     //私有按钮
     private Button vip_Button_Ads_BoFang;
+    //已加载的广告
+    private string vip_Ads_ID;
     //资源加载
     private GameObject object_Detail;
 
@@ -99,12 +101,12 @@ public class Resour_VIP : MonoBehaviour
         string ss=XMLManage.instance.DataRead(XMLManage.instance.resource_Vip_Num, XMLManage.instance.data_0);
         long ff=XMLManage.instance.DataDispose(ss);
 
-        // Top-ups are blocked only at or above 80000 s, so one grant can push the total up to
-        // 82699 s.
+        // Ads are shown only below 80000 s; the time is added when the ad has played to its end,
+        // so one grant can push the total up to 82699 s.
         if(ff<80000)
         {
-            //增加时间
-            DataAdd(2700);
+            //播放广告
+            WindRewardVideoAdvertisement.Instance().Show(vip_Ads_ID);
         }
     }
 
@@ -246,6 +248,7 @@ public class Resour_VIP : MonoBehaviour
         private void OnAdLoadSuccessCallback(string placementId)
         {
             Debug.Log("C# [OnAdLoadSuccessCallback:]" + placementId);
+            vip_Ads_ID=placementId;
         }
 
         [AOT.MonoPInvokeCallback(typeof(WindRewardVideoAdvertisement.OnAdPlay_Delegate))]
@@ -274,7 +277,7 @@ public class Resour_VIP : MonoBehaviour
             string ss=XMLManage.instance.DataRead(XMLManage.instance.resource_Vip_Num, XMLManage.instance.data_0);
             long ff=XMLManage.instance.DataDispose(ss);
 
-            // Same 80000 s limit as the button path; this grant happens when playback finishes.
+            // Same 80000 s limit as the button path; the only grant, when playback finishes.
             if(ff<80000)
             {
                 //增加时间

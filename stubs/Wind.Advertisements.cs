@@ -1,6 +1,7 @@
 // Stand-in for the Wind ad SDK (Wind.Advertisements), an ad service that is not rebuilt. There is no
 // ad network here: a load request is answered through the load-failed listener, and no ad ever
-// plays, so no reward comes through it.
+// plays, so no reward comes through it. Only a test sets fill: loads then succeed, and a loaded ad
+// plays to its end at once when shown.
 namespace Wind.Advertisements
 {
     public static class Advertisement
@@ -29,21 +30,46 @@ namespace Wind.Advertisements
         public delegate void OnAdPlayFailed_Delegate(string placementId, Error error);
 
         static readonly WindRewardVideoAdvertisement instance = new WindRewardVideoAdvertisement();
+        OnAdLoadSuccess_Delegate loadSuccess;
         OnAdLoadFailed_Delegate loadFailed;
+        OnAdPlay_Delegate play;
+        OnAdClosed_Delegate closed;
+        OnAdVideoPlayEnd_Delegate playEnd;
+        OnAdPlayFailed_Delegate playFailed;
+        readonly System.Collections.Generic.HashSet<string> loaded = new System.Collections.Generic.HashSet<string>();
+        public bool fill;
 
         public static WindRewardVideoAdvertisement Instance() { return instance; }
 
-        public void SetAdLoadSuccessListener(OnAdLoadSuccess_Delegate listener) { }
+        public void SetAdLoadSuccessListener(OnAdLoadSuccess_Delegate listener) { loadSuccess = listener; }
         public void SetAdLoadFailedListener(OnAdLoadFailed_Delegate listener) { loadFailed = listener; }
-        public void SetAdPlayListener(OnAdPlay_Delegate listener) { }
+        public void SetAdPlayListener(OnAdPlay_Delegate listener) { play = listener; }
         public void SetAdClickedListener(OnAdClicked_Delegate listener) { }
-        public void SetAdClosedListener(OnAdClosed_Delegate listener) { }
-        public void SetAdVideoPlayEndListener(OnAdVideoPlayEnd_Delegate listener) { }
-        public void SetAdPlayFailedListener(OnAdPlayFailed_Delegate listener) { }
+        public void SetAdClosedListener(OnAdClosed_Delegate listener) { closed = listener; }
+        public void SetAdVideoPlayEndListener(OnAdVideoPlayEnd_Delegate listener) { playEnd = listener; }
+        public void SetAdPlayFailedListener(OnAdPlayFailed_Delegate listener) { playFailed = listener; }
 
         public void LoadRequest(string placementId)
         {
-            loadFailed?.Invoke(placementId, new Error("no ad network"));
+            if (!fill)
+            {
+                loadFailed?.Invoke(placementId, new Error("no ad network"));
+                return;
+            }
+            loaded.Add(placementId);
+            loadSuccess?.Invoke(placementId);
+        }
+
+        public void Show(string placementId)
+        {
+            if (!loaded.Remove(placementId))
+            {
+                playFailed?.Invoke(placementId, new Error("no ad loaded"));
+                return;
+            }
+            play?.Invoke(placementId);
+            playEnd?.Invoke(placementId);
+            closed?.Invoke(placementId, new RewardInfo());
         }
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Wind.Advertisements;
 using Xunit;
 
 public class PanelTests
@@ -207,6 +208,7 @@ public class PanelTests
     [Fact]
     public void Job14_BraveGuard()
     {
+        WindRewardVideoAdvertisement.Instance().fill = true;
         Play.Start(("resource_vip_num", 100), ("bossBG_key", "食人魔"));
         Play.RunTo(0.1);
         Assert.Equal("100", Play.Text("Canvas/Vip/Number"));
@@ -225,14 +227,19 @@ public class PanelTests
     }
 
     [Fact]
-    public void BraveGuard_AdsStopAddingFromEightyThousandSeconds()
+    public void BraveGuard_AdsAddTimeOnlyWhenPlayedAndBelowEightyThousandSeconds()
     {
+        WindRewardVideoAdvertisement.Instance().fill = false;
         Play.Start(("resource_vip_num", 80001));
-        Play.RunTo(0.1);
+        Play.RunTo(2.1);
         Play.Click("Canvas/Vip/Name");
         Play.Click("Canvas/UI_Detail_Vip(Clone)/Background/Ads_BoFang");
-        Assert.Equal("80,001", Play.Text("Canvas/Vip/Number"));
-        Play.RunTo(2.1);
+        Assert.Equal("79,999", Play.Text("Canvas/Vip/Number"));
+        Play.Click("Canvas/UI_Detail_Vip(Clone)");
+        WindRewardVideoAdvertisement.Instance().fill = true;
+        Play.Click("Canvas/Vip/Name");
+        Play.Click("Canvas/UI_Detail_Vip(Clone)/Background/Ads_BoFang");
+        Assert.Equal(82699, Play.Saved("resource_vip_num"));
         Play.Click("Canvas/UI_Detail_Vip(Clone)/Background/Ads_BoFang");
         Assert.Equal(82699, Play.Saved("resource_vip_num"));
     }
