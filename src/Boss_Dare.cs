@@ -365,7 +365,7 @@ public class Boss_Dare : MonoBehaviour
     }
     public void Combat_Boss_BloodAdd(long bloodNum)    //BOSS增血//
     {
-        ShowCombatInfo.instance.ShowHeroDefend("+", bloodNum);
+        ShowCombatInfo.instance.ShowBossDefend("+", bloodNum);
         if ((bloodNum + Boss_Blood_Now) > Boss_Blood_Max)
         {
             Boss_Blood_Now = Boss_Blood_Max;

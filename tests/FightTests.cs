@@ -140,9 +140,9 @@ public class FightTests
         Play.Start(("bossBG_key", "树怪"), ("hero_Blood", 1000000), ("hero_Speed", 1000));
         Play.RunTo(2.1);
         Assert.True(Play.Harm("缠绕"));
-        Assert.Equal(2, Play.harms.Count(h => White(h.color)));
+        Assert.Equal(2, Play.harms.Count(h => White(h.color) && h.text.StartsWith("-")));
         Play.RunTo(5.9);
-        Assert.Equal(2, Play.harms.Count(h => White(h.color)));
+        Assert.Equal(2, Play.harms.Count(h => White(h.color) && h.text.StartsWith("-")));
     }
 
     [Fact]
