@@ -2,6 +2,8 @@
 // ad network here: a load request is answered through the load-failed listener, and no ad ever
 // plays, so no reward comes through it. Only a test sets fill: loads then succeed, and a loaded ad
 // plays to its end at once when shown.
+using System.Collections.Generic;
+
 namespace Wind.Advertisements
 {
     public static class Advertisement
@@ -36,7 +38,7 @@ namespace Wind.Advertisements
         OnAdClosed_Delegate closed;
         OnAdVideoPlayEnd_Delegate playEnd;
         OnAdPlayFailed_Delegate playFailed;
-        readonly System.Collections.Generic.HashSet<string> loaded = new System.Collections.Generic.HashSet<string>();
+        readonly HashSet<string> loaded = new HashSet<string>();
         public bool fill;
 
         public static WindRewardVideoAdvertisement Instance() { return instance; }
