@@ -89,33 +89,30 @@ public class HeroItem : MonoBehaviour
     {
         // The rank is read with data_1 here but with data_0 in Grow_Wash_OnClick, so the two calls
         // may not return the same value.
-        string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Rank, XMLManage.instance.data_1);
-        long l_1 = XMLManage.instance.DataDispose(s_1);
-        string s_2 = XMLManage.instance.DataRead(XMLManage.instance.hero_Exp, XMLManage.instance.data_0);
-        long l_2 = XMLManage.instance.DataDispose(s_2);
-        string s_3 = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l_3 = XMLManage.instance.DataDispose(s_3);
-        l_2 += exp_Num;
+        long rank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Rank, XMLManage.instance.data_1));
+        long exp = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Exp, XMLManage.instance.data_0));
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
+        exp += exp_Num;
         // At most 100 levels can be gained per call; any leftover experience stays above the cap
         // until the next call. Each level gained costs rank times 100 experience and grants 4
         // growth points, so rank 3 with 250 experience plus 200 more reaches rank 4 with 150 left.
         for (int i = 0; i < 100; i++)
         {
-            if (l_2 >= l_1 * 100)
+            if (exp >= rank * 100)
             {
-                l_2 -= l_1 * 100;
-                l_1 += 1;
-                l_3 += 4;
+                exp -= rank * 100;
+                rank += 1;
+                growNum += 4;
             }
         }
-        text_Property_Rank.text = l_1.ToString("N0");
-        text_Property_Exp.text = UISwitchManage.instance.NumDispose(l_2) + "/" + UISwitchManage.instance.NumDispose(l_1 * 100);
-        text_Grow_Num.text = l_3.ToString();
+        text_Property_Rank.text = rank.ToString("N0");
+        text_Property_Exp.text = UISwitchManage.instance.NumDispose(exp) + "/" + UISwitchManage.instance.NumDispose(rank * 100);
+        text_Grow_Num.text = growNum.ToString();
         // Saves all three values together, so rank, experience and points stay consistent after
         // the gain.
-        XMLManage.instance.DataSave(XMLManage.instance.hero_Rank, XMLManage.instance.DataDispose(l_1));
-        XMLManage.instance.DataSave(XMLManage.instance.hero_Exp, XMLManage.instance.DataDispose(l_2));
-        XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(l_3));
+        XMLManage.instance.DataSave(XMLManage.instance.hero_Rank, XMLManage.instance.DataDispose(rank));
+        XMLManage.instance.DataSave(XMLManage.instance.hero_Exp, XMLManage.instance.DataDispose(exp));
+        XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(growNum));
 
     }
     /// <summary>
@@ -137,35 +134,33 @@ public class HeroItem : MonoBehaviour
     /// </summary>
     private void Grow_Wash_OnClick()
     {
-        string l1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Rank, XMLManage.instance.data_0);
-        long l_1 = XMLManage.instance.DataDispose(l1);
-        string l2 = XMLManage.instance.DataRead(XMLManage.instance.resource_Crystal_Num, XMLManage.instance.data_0);
-        long l_2 = XMLManage.instance.DataDispose(l2);
+        long rank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Rank, XMLManage.instance.data_0));
+        long crystal = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.resource_Crystal_Num, XMLManage.instance.data_0));
         // The reset costs 15 crystals per rank, so rank 10 costs 150.
-        if (l_2 >= l_1 * 15)
+        if (crystal >= rank * 15)
         {
             // The first click only arms the reset; a second click within 1.5 seconds performs it.
             if (bool_Grow_Wash)
             {
-                if (Resour_Crystal.instance.DataMinus(l_1 * 15))
+                if (Resour_Crystal.instance.DataMinus(rank * 15))
                 {
                     // Restores the 4 points per level gained since rank 1, so rank 10 gets 36
                     // points back, and resets the four stats to fixed base values.
-                    long l_3 = l_1 * 4 - 4;
-                    long l_4 = 1;
-                    long l_5 = 1;
-                    long l_6 = 0;
-                    long l_7 = 300;
-                    XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(l_3));
-                    XMLManage.instance.DataSave(XMLManage.instance.hero_Blood, XMLManage.instance.DataDispose(l_4));
-                    XMLManage.instance.DataSave(XMLManage.instance.hero_Attack, XMLManage.instance.DataDispose(l_5));
-                    XMLManage.instance.DataSave(XMLManage.instance.hero_Defend, XMLManage.instance.DataDispose(l_6));
-                    XMLManage.instance.DataSave(XMLManage.instance.hero_Speed, XMLManage.instance.DataDispose(l_7));
-                    text_Grow_Num.text = l_3.ToString();
-                    text_Grow_Blood.text = l_4.ToString("N0");
-                    text_Grow_Attack.text = l_5.ToString("N0");
-                    text_Grow_Defend.text = l_6.ToString("N0");
-                    text_Grow_Speed.text = l_7.ToString("N0");
+                    long growNum = rank * 4 - 4;
+                    long blood = 1;
+                    long attack = 1;
+                    long defend = 0;
+                    long speed = 300;
+                    XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(growNum));
+                    XMLManage.instance.DataSave(XMLManage.instance.hero_Blood, XMLManage.instance.DataDispose(blood));
+                    XMLManage.instance.DataSave(XMLManage.instance.hero_Attack, XMLManage.instance.DataDispose(attack));
+                    XMLManage.instance.DataSave(XMLManage.instance.hero_Defend, XMLManage.instance.DataDispose(defend));
+                    XMLManage.instance.DataSave(XMLManage.instance.hero_Speed, XMLManage.instance.DataDispose(speed));
+                    text_Grow_Num.text = growNum.ToString();
+                    text_Grow_Blood.text = blood.ToString("N0");
+                    text_Grow_Attack.text = attack.ToString("N0");
+                    text_Grow_Defend.text = defend.ToString("N0");
+                    text_Grow_Speed.text = speed.ToString("N0");
                 }
             }
             else
@@ -194,24 +189,22 @@ public class HeroItem : MonoBehaviour
     /// </summary>
     private void Grow_Blood_OnClick()
     {
-        string s = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l = XMLManage.instance.DataDispose(s);
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
         // With 20 or more points, one click spends a tenth of them, so 57 points spend 5; below
         // 20, one point is spent.
         var dian = 1L;
-        if (l > 19)
+        if (growNum > 19)
         {
-            dian = l / 10;
+            dian = growNum / 10;
         }
         if (GrowAddLogic(dian))
         {
-            string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Blood, XMLManage.instance.data_1);
-            long l_1 = XMLManage.instance.DataDispose(s_1);
-            l_1 += dian;
+            long blood = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Blood, XMLManage.instance.data_1));
+            blood += dian;
             // The cached item and the saved value are updated together so later reads agree.
-            item_Hero.Hero_Grow_Blood = l_1;
-            XMLManage.instance.DataSave(XMLManage.instance.hero_Blood, XMLManage.instance.DataDispose(l_1));
-            text_Grow_Blood.text = (l_1).ToString();
+            item_Hero.Hero_Grow_Blood = blood;
+            XMLManage.instance.DataSave(XMLManage.instance.hero_Blood, XMLManage.instance.DataDispose(blood));
+            text_Grow_Blood.text = blood.ToString();
         }
     }
     /// <summary>
@@ -219,21 +212,19 @@ public class HeroItem : MonoBehaviour
     /// </summary>
     private void Grow_Attack_OnClick()
     {
-        string s = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l = XMLManage.instance.DataDispose(s);
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
         long dian = 1L;
-        if (l > 19)
+        if (growNum > 19)
         {
-            dian = l / 10;
+            dian = growNum / 10;
         }
         if (GrowAddLogic(dian))
         {
-            string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Attack, XMLManage.instance.data_1);
-            long l_1 = XMLManage.instance.DataDispose(s_1);
-            l_1 += dian;
-            item_Hero.Hero_Grow_Attack = l_1;
-            XMLManage.instance.DataSave(XMLManage.instance.hero_Attack, XMLManage.instance.DataDispose(l_1));
-            text_Grow_Attack.text = (l_1).ToString("N0");
+            long attack = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Attack, XMLManage.instance.data_1));
+            attack += dian;
+            item_Hero.Hero_Grow_Attack = attack;
+            XMLManage.instance.DataSave(XMLManage.instance.hero_Attack, XMLManage.instance.DataDispose(attack));
+            text_Grow_Attack.text = attack.ToString("N0");
         }
     }
     /// <summary>
@@ -241,21 +232,19 @@ public class HeroItem : MonoBehaviour
     /// </summary>
     private void Grow_Defend_OnClick()
     {
-        string s = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l = XMLManage.instance.DataDispose(s);
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
         var dian = 1L;
-        if (l > 19)
+        if (growNum > 19)
         {
-            dian = l / 10;
+            dian = growNum / 10;
         }
         if (GrowAddLogic(dian))
         {
-            string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Defend, XMLManage.instance.data_0);
-            long l_1 = XMLManage.instance.DataDispose(s_1);
-            l_1 += dian;
-            item_Hero.Hero_Grow_Defend = l_1;
-            XMLManage.instance.DataSave(XMLManage.instance.hero_Defend, XMLManage.instance.DataDispose(l_1));
-            text_Grow_Defend.text = (l_1).ToString("N0");
+            long defend = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Defend, XMLManage.instance.data_0));
+            defend += dian;
+            item_Hero.Hero_Grow_Defend = defend;
+            XMLManage.instance.DataSave(XMLManage.instance.hero_Defend, XMLManage.instance.DataDispose(defend));
+            text_Grow_Defend.text = defend.ToString("N0");
         }
     }
 
@@ -264,35 +253,33 @@ public class HeroItem : MonoBehaviour
     /// </summary>
     private void Grow_Speed_OnClick()
     {
-        string s = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l = XMLManage.instance.DataDispose(s);
-        string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Speed, XMLManage.instance.data_1);
-        long l_1 = XMLManage.instance.DataDispose(s_1);
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
+        long speed = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Speed, XMLManage.instance.data_1));
         // Speed is capped at 10000; the cap is checked before any points are spent.
-        if (l_1 >= 10000)
+        if (speed >= 10000)
         {
             UISwitchManage.instance.ShowDoTween("敏捷已达上限");
             return;
         }
         var dian = 1L;
-        if (l > 19)
+        if (growNum > 19)
         {
-            dian = l / 10;
+            dian = growNum / 10;
             // Trims a bulk spend so speed lands exactly on 10000 and only the points actually used
             // are deducted.
-            if (dian > (10000 - l_1))
+            if (dian > (10000 - speed))
             {
-                dian = 10000 - l_1;
+                dian = 10000 - speed;
                 UISwitchManage.instance.ShowDoTween("敏捷已达上限");
             }
         }
         // On a single point spend the cap check at the top already keeps speed at or below 10000.
         if (GrowAddLogic(dian))
         {
-            l_1 += dian;
-            item_Hero.Hero_Grow_Speed = l_1;
-            XMLManage.instance.DataSave(XMLManage.instance.hero_Speed, XMLManage.instance.DataDispose(l_1));
-            text_Grow_Speed.text = (l_1).ToString("N0");
+            speed += dian;
+            item_Hero.Hero_Grow_Speed = speed;
+            XMLManage.instance.DataSave(XMLManage.instance.hero_Speed, XMLManage.instance.DataDispose(speed));
+            text_Grow_Speed.text = speed.ToString("N0");
         }
     }
     /// <summary>
@@ -304,16 +291,15 @@ public class HeroItem : MonoBehaviour
     {
         // Reads the stored points rather than the cached item, so the saved data decides whether
         // there are enough.
-        string s_1 = XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0);
-        long l_1 = XMLManage.instance.DataDispose(s_1);
+        long growNum = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.hero_Grow, XMLManage.instance.data_0));
         // When too few points remain, nothing is deducted and false is returned, so the caller
         // adds nothing.
-        if (l_1 >= dian)
+        if (growNum >= dian)
         {
-            l_1 -= dian;
-            item_Hero.Hero_Grow_Num = l_1;
-            XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(l_1));
-            text_Grow_Num.text = (l_1).ToString();
+            growNum -= dian;
+            item_Hero.Hero_Grow_Num = growNum;
+            XMLManage.instance.DataSave(XMLManage.instance.hero_Grow, XMLManage.instance.DataDispose(growNum));
+            text_Grow_Num.text = growNum.ToString();
             //减属性点完成
             return true;
         }
