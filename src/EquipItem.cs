@@ -35,10 +35,9 @@ public class EquipItem : MonoBehaviour
     {
         // Reads the stored rank under GameName, which is also this object's name, so the two must
         // stay equal.
-        string s = XMLManage.instance.DataRead(item_Equip.GameName, XMLManage.instance.data_0);
         // The saved value is held encoded and must be decoded to a long before display.
-        long l = XMLManage.instance.DataDispose(s);
-        m_Transform.Find("Rank/Number").GetComponent<Text>().text = l.ToString("N0");
+        long rank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(item_Equip.GameName, XMLManage.instance.data_0));
+        m_Transform.Find("Rank/Number").GetComponent<Text>().text = rank.ToString("N0");
     }
     /// <summary>
     /// 显示装备详情

@@ -49,27 +49,25 @@ public class SkillItem : MonoBehaviour
     /// </summary>
     private void UpgradeOnClick()
     {
-        string s_1 = XMLManage.instance.DataRead(item_Skill.DataPath, XMLManage.instance.data_0);
-        long l_1 = XMLManage.instance.DataDispose(s_1);
+        long rank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(item_Skill.DataPath, XMLManage.instance.data_0));
         // The cost per level stays fixed and does not rise with the rank.
-        var l_2 = item_Skill.CostNum;
-        string s_3 = XMLManage.instance.DataRead(XMLManage.instance.resource_Crystal_Num, XMLManage.instance.data_0);
-        long l_3 = XMLManage.instance.DataDispose(s_3);
-        var l_4 = 1L;
+        var cost = item_Skill.CostNum;
+        long crystal = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.resource_Crystal_Num, XMLManage.instance.data_0));
+        var levels = 1L;
         // When crystals exceed 20 times the cost, one click buys levels worth a tenth of the
         // crystals. With 5000 crystals and a cost of 100 that is 5 levels for 500 crystals;
         // otherwise one level is bought.
-        if (l_3 > l_2 * 20)
+        if (crystal > cost * 20)
         {
-            l_4 = l_3 / 10 / l_2;
+            levels = crystal / 10 / cost;
         }
         // Nothing is saved unless the crystals were actually deducted.
-        if (Resour_Crystal.instance.DataMinus(l_4 * l_2))
+        if (Resour_Crystal.instance.DataMinus(levels * cost))
         {
-            l_1 += l_4;
+            rank += levels;
             // Saves under DataPath rather than GameName, unlike the equipment and gear panels.
-            XMLManage.instance.DataSave(item_Skill.DataPath, XMLManage.instance.DataDispose(l_1));
-            text_Rank.text = l_1.ToString("N0");
+            XMLManage.instance.DataSave(item_Skill.DataPath, XMLManage.instance.DataDispose(rank));
+            text_Rank.text = rank.ToString("N0");
         }
 
     }
