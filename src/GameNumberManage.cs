@@ -445,9 +445,9 @@ public class GameNumberManage : MonoBehaviour
         /// <summary>
         /// 技能系部分
         /// </summary>
-        long Zhanji_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.skill_KuangBa_ZhanJi, XMLManage.instance.data_0));
+        long ZhanJi_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.skill_KuangBa_ZhanJi, XMLManage.instance.data_0));
         long ShiXueYiJi_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.skill_KuangBa_ShiXueYiJi, XMLManage.instance.data_0));
-        skill_KuangBa_ZhanJi = new SkillItemClass(XMLManage.instance.skill_KuangBa_ZhanJi, Enum_SkillName.斩击, Enum_SkillSort.狂霸, Zhanji_Level, skill_KuangBa_ZhanJi_Info, skill_KuangBa_ZhanJi_Detail, skill_KuangBa_ZhanJi_Cost, XMLManage.instance.skill_KuangBa_ZhanJi);
+        skill_KuangBa_ZhanJi = new SkillItemClass(XMLManage.instance.skill_KuangBa_ZhanJi, Enum_SkillName.斩击, Enum_SkillSort.狂霸, ZhanJi_Level, skill_KuangBa_ZhanJi_Info, skill_KuangBa_ZhanJi_Detail, skill_KuangBa_ZhanJi_Cost, XMLManage.instance.skill_KuangBa_ZhanJi);
         skill_KuangBa_ShiXueYiJi = new SkillItemClass(XMLManage.instance.skill_KuangBa_ShiXueYiJi, Enum_SkillName.嗜血一击, Enum_SkillSort.狂霸, ShiXueYiJi_Level, skill_KuangBa_ShiXueYiJi_Info, skill_KuangBa_ShiXueYiJi_Detail, skill_KuangBa_ShiXueYiJi_Cost, XMLManage.instance.skill_KuangBa_ShiXueYiJi);
         /// <summary>
         /// 技能系部分
@@ -471,44 +471,45 @@ public class GameNumberManage : MonoBehaviour
         /// <summary>
         /// 史莱姆Item
         /// </summary>
-        long ShiLaiMu_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShiLaiMu, XMLManage.instance.data_0));
+        long ShiLaiMu_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShiLaiMu, XMLManage.instance.data_0));
         /// <summary>
         /// 幽灵Item
         /// </summary>
-        long YouLing_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_YouLing, XMLManage.instance.data_0));
+        long YouLing_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_YouLing, XMLManage.instance.data_0));
         /// <summary>
         /// 哥布林Item
         /// </summary>
-        long GeBuLin_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_GeBuLin, XMLManage.instance.data_0));
+        long GeBuLin_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_GeBuLin, XMLManage.instance.data_0));
         /// <summary>
         /// 小恶魔Item
         /// </summary>
-        long XiaoEMo_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_XiaoEMo, XMLManage.instance.data_0));
+        long XiaoEMo_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_XiaoEMo, XMLManage.instance.data_0));
         /// <summary>
         /// 狼猿Item
         /// </summary>
-        long LangYuan_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_LangYuan, XMLManage.instance.data_0));
+        long LangYuan_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_LangYuan, XMLManage.instance.data_0));
         /// <summary>
         /// 食人魔Item
         /// </summary>
-        long ShiRenMo_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShiRenMo, XMLManage.instance.data_0));
+        long ShiRenMo_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShiRenMo, XMLManage.instance.data_0));
         /// <summary>
         /// 树怪Item
         /// </summary>
-        long ShuGuai_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShuGuai, XMLManage.instance.data_0));
+        long ShuGuai_Time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.boss_ShuGuai, XMLManage.instance.data_0));
 
-        // The numeric arguments are fixed base values for each boss, and only the level comes from
-        // the save. Each later boss in this list has larger values than the one before it. Keep
-        // the argument positions in line with the BossItemClass constructor when you add a boss.
-        boss_ShiLaiMu = new BossItemClass(XMLManage.instance.boss_ShiLaiMu, Enum_BossName.史莱姆, ShiLaiMu_Level, boss_ShiLaiMu_Detail, 100, 100, 1, 0, 100, 25, 1);
-        boss_YouLing = new BossItemClass(XMLManage.instance.boss_YouLing, Enum_BossName.幽灵, YouLing_Level, boss_YouLing_Detail, 1000, 1000, 120, 100, 250, 100, 3);
-        boss_GeBuLin = new BossItemClass(XMLManage.instance.boss_GeBuLin, Enum_BossName.哥布林, GeBuLin_Level, boss_GeBuLin_Detail, 6000, 6000, 1000, 1200, 350, 500, 8);
-        boss_XiaoEMo = new BossItemClass(XMLManage.instance.boss_XiaoEMo, Enum_BossName.小恶魔, XiaoEMo_Level, boss_XiaoEMo_Detail, 30000, 30000, 5000, 8000, 1000, 3000, 20);
-        boss_LangYuan = new BossItemClass(XMLManage.instance.boss_LangYuan, Enum_BossName.狼猿, LangYuan_Level, boss_LangYuan_Detail, 200000, 200000, 50000, 75000, 2500, 15000, 50);
-        boss_ShiRenMo = new BossItemClass(XMLManage.instance.boss_ShiRenMo, Enum_BossName.食人魔, ShiRenMo_Level, boss_ShiRenMo_Detail, 1000000, 1000000, 300000, 500000, 3500, 50000, 120);
+        // The numeric arguments are fixed base values for each boss, and only the best time comes
+        // from the save. Each later boss in this list has larger values than the one before it.
+        // Keep the argument positions in line with the BossItemClass constructor when you add a
+        // boss.
+        boss_ShiLaiMu = new BossItemClass(XMLManage.instance.boss_ShiLaiMu, Enum_BossName.史莱姆, ShiLaiMu_Time, boss_ShiLaiMu_Detail, 100, 100, 1, 0, 100, 25, 1);
+        boss_YouLing = new BossItemClass(XMLManage.instance.boss_YouLing, Enum_BossName.幽灵, YouLing_Time, boss_YouLing_Detail, 1000, 1000, 120, 100, 250, 100, 3);
+        boss_GeBuLin = new BossItemClass(XMLManage.instance.boss_GeBuLin, Enum_BossName.哥布林, GeBuLin_Time, boss_GeBuLin_Detail, 6000, 6000, 1000, 1200, 350, 500, 8);
+        boss_XiaoEMo = new BossItemClass(XMLManage.instance.boss_XiaoEMo, Enum_BossName.小恶魔, XiaoEMo_Time, boss_XiaoEMo_Detail, 30000, 30000, 5000, 8000, 1000, 3000, 20);
+        boss_LangYuan = new BossItemClass(XMLManage.instance.boss_LangYuan, Enum_BossName.狼猿, LangYuan_Time, boss_LangYuan_Detail, 200000, 200000, 50000, 75000, 2500, 15000, 50);
+        boss_ShiRenMo = new BossItemClass(XMLManage.instance.boss_ShiRenMo, Enum_BossName.食人魔, ShiRenMo_Time, boss_ShiRenMo_Detail, 1000000, 1000000, 300000, 500000, 3500, 50000, 120);
         // The largest values are here, up to 8,000,000. Their type depends on the BossItemClass
         // parameters, so check that those parameters hold them.
-        boss_ShuGuai = new BossItemClass(XMLManage.instance.boss_ShuGuai, Enum_BossName.树怪, ShuGuai_Level, boss_ShuGuai_Detail, 8000000, 8000000, 500000, 750000, 4000, 200000, 300);
+        boss_ShuGuai = new BossItemClass(XMLManage.instance.boss_ShuGuai, Enum_BossName.树怪, ShuGuai_Time, boss_ShuGuai_Detail, 8000000, 8000000, 500000, 750000, 4000, 200000, 300);
 
         #endregion
 
@@ -537,7 +538,7 @@ public class GameNumberManage : MonoBehaviour
         /// <summary>
         /// 凝液
         /// </summary>
-        long NiYe_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_NingYe, XMLManage.instance.data_0));
+        long NingYe_Level = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_NingYe, XMLManage.instance.data_0));
         /// <summary>
         /// 幽灵之链
         /// </summary>
@@ -565,7 +566,7 @@ public class GameNumberManage : MonoBehaviour
 
         // Relic constructors take the Info text before the Detail text. Swapping them would
         // compile and show the wrong text.
-        equip_NingYe = new EquipItemClass(XMLManage.instance.equip_NingYe, Enum_EquipName.凝液, equip_NingYe_Info, equip_NingYe_Detail, NiYe_Level);
+        equip_NingYe = new EquipItemClass(XMLManage.instance.equip_NingYe, Enum_EquipName.凝液, equip_NingYe_Info, equip_NingYe_Detail, NingYe_Level);
         equip_YouLingZhiLian = new EquipItemClass(XMLManage.instance.equip_YouLingZhiLian, Enum_EquipName.幽灵之链, equip_YouLingZhiLian_Info, equip_YouLingZhiLian_Detail, YouLingZhiLian_Level);
         equip_ShangRenJinBi = new EquipItemClass(XMLManage.instance.equip_ShangRenJinBi, Enum_EquipName.商人金币, equip_ShangRenJinBi_Info, equip_ShangRenJinBi_Detail, ShangRenJinBi_Level);
         equip_HuangJinMaTiTie = new EquipItemClass(XMLManage.instance.equip_HuangJinMaTiTie, Enum_EquipName.黄金马蹄铁, equip_HuangJinMaTiTie_Info, equip_HuangJinMaTiTie_Detail, HuangJinMaTiTie_Level);
