@@ -81,7 +81,6 @@ public class Boss_Dare : MonoBehaviour
         bool_boss_switch = true;
         speedNum_Hero = 0;
         speedNum_Boss = 0;
-        combatTime = 0;
         bool_skill_shengzhe_huichunshu = false;
         bool_boss_youling_yinxing = false;
         combat_Hero_XianZhi_Attack = 0;
@@ -169,14 +168,10 @@ public class Boss_Dare : MonoBehaviour
         // Rewards come from boss_Combat, the monster that was actually fought, even if boss_Item
         // has been changed since.
         Enum_BossName name = boss_Combat.BossName;
-        long exp = 0, crystal = 0;
-        long getLevel = 0;
-
-        exp = boss_Combat.BossExp;
-        crystal = boss_Combat.BossCrystalNum;
+        long exp = boss_Combat.BossExp;
+        long crystal = boss_Combat.BossCrystalNum;
         // One relic per kill.
-        getLevel = 1;
-        string equip = Combat_Over_EquipGet(getLevel, true);
+        string equip = Combat_Over_EquipGet(1, true);
         string str = name.ToString() + "已死亡\n击杀耗时<color=red>" + combatTime + "</color>秒"
                                 + "\n获得奖励\n经验<color=red>" + UISwitchManage.instance.NumDispose(exp) + "</color>\n水晶<color=red>" + UISwitchManage.instance.NumDispose(crystal)
                                 + "</color>\n圣物<color=red>" + equip + "</color>\n" + "稍后将重新开始挑战此魔物";
@@ -493,8 +488,8 @@ public class Boss_Dare : MonoBehaviour
         boss_Combat = new BossItemClass(boss_Item);
 
         text_BossName.text = bossItem.BossName.ToString();
-        slider_BossBlood.maxValue = (float)bossItem.BossBlood_Max;
-        slider_BossBlood.value = (float)bossItem.BossBlood_Now;
+        slider_BossBlood.maxValue = bossItem.BossBlood_Max;
+        slider_BossBlood.value = bossItem.BossBlood_Now;
         text_BossBlood.text = bossItem.BossBlood_Now.ToString("N0");
         text_BossAttack.text = UISwitchManage.instance.NumDispose(boss_Item.BossAttack);
         text_BossDefend.text = UISwitchManage.instance.NumDispose(boss_Item.BossDefend);
@@ -515,8 +510,8 @@ public class Boss_Dare : MonoBehaviour
         {
             boss_Combat = new BossItemClass(bossItem);
             text_BossName.text = bossItem.BossName.ToString();
-            slider_BossBlood.maxValue = (float)bossItem.BossBlood_Max;
-            slider_BossBlood.value = (float)bossItem.BossBlood_Now;
+            slider_BossBlood.maxValue = bossItem.BossBlood_Max;
+            slider_BossBlood.value = bossItem.BossBlood_Now;
             text_BossBlood.text = bossItem.BossBlood_Now.ToString("N0");
             text_BossAttack.text = UISwitchManage.instance.NumDispose(boss_Item.BossAttack);
             text_BossDefend.text = UISwitchManage.instance.NumDispose(boss_Item.BossDefend);
@@ -665,7 +660,7 @@ public class Boss_Dare : MonoBehaviour
             boss_Combat.BossBlood_Now = value;
             // Only current health updates the bar and number; changing the maximum moves just the
             // slider's limit.
-            slider_BossBlood.value = (float)boss_Combat.BossBlood_Now;
+            slider_BossBlood.value = boss_Combat.BossBlood_Now;
             text_BossBlood.text = boss_Combat.BossBlood_Now.ToString("N0");
         }
     }
@@ -675,7 +670,7 @@ public class Boss_Dare : MonoBehaviour
         set
         {
             boss_Combat.BossBlood_Max = value;
-            slider_BossBlood.maxValue = (float)boss_Combat.BossBlood_Max;
+            slider_BossBlood.maxValue = boss_Combat.BossBlood_Max;
         }
     }
     public long Boss_Attack

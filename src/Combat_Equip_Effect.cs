@@ -212,9 +212,8 @@ public class Combat_Equip_Effect : MonoBehaviour
         long shanghai = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_MoShi, XMLManage.instance.data_0));
         if (shanghai > 0)
         {
-            long shangahiup = shanghai;
             ShowCombatInfo.instance.ShowHeroHelper("魔蚀");
-            Boss_Dare.instance.Combat_Boss_Defend(shangahiup, Enum_HarmType.魔法);
+            Boss_Dare.instance.Combat_Boss_Defend(shanghai, Enum_HarmType.魔法);
         }
     }
     //木源灵露

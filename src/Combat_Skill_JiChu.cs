@@ -31,10 +31,9 @@ public class Combat_Skill_JiChu : MonoBehaviour
         long skillRank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.skill_JiChu_TiZhiXunLian, XMLManage.instance.data_0));
         if (skillRank > 0)
         {
-            long bloodnumup = skillRank;
             // Both max and current blood rise so the bonus is usable at once.
-            Boss_Dare.instance.Hero_Blood_Max += bloodnumup;
-            Boss_Dare.instance.Hero_Blood_Now += bloodnumup;
+            Boss_Dare.instance.Hero_Blood_Max += skillRank;
+            Boss_Dare.instance.Hero_Blood_Now += skillRank;
         }
     }
 

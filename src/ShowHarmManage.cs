@@ -17,7 +17,6 @@ public class ShowHarmManage : MonoBehaviour
         instance=this;
         m_Transform=this.gameObject.GetComponent<Transform>();
         m_Toggle=m_Transform.GetComponent<Toggle>();
-        data_Name="Combat_Show_Harm_Off";
         m_Toggle.onValueChanged.AddListener(ToggleOnClick);
     }
     void Start()

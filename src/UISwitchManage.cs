@@ -29,7 +29,7 @@ public class UISwitchManage : MonoBehaviour
 
 	private GameObject detail_GameObject;
 	private GameObject hint_GameObject;
-	private GameObject doTweeen_GameObject;
+	private GameObject doTween_GameObject;
 	private GameObject combatHarm_GameObject;
 
 	private GameObject hero_GameObject;
@@ -93,7 +93,7 @@ public class UISwitchManage : MonoBehaviour
 	/// <param name="str"></param>
 	public void ShowDoTween(string str)
 	{
-		GameObject gameObject_Instantiate = Instantiate(doTweeen_GameObject, bossBG_Transform);
+		GameObject gameObject_Instantiate = Instantiate(doTween_GameObject, bossBG_Transform);
 		gameObject_Instantiate.GetComponent<DoTweenManage>().InfoChange(str);
 	}
 
@@ -227,7 +227,7 @@ public class UISwitchManage : MonoBehaviour
 		// in the matching Show call.
 		detail_GameObject = Resources.Load<GameObject>("Else/UI_Detail");
 		hint_GameObject = Resources.Load<GameObject>("Else/UI_Hint");
-		doTweeen_GameObject = Resources.Load<GameObject>("Else/UI_DoTween");
+		doTween_GameObject = Resources.Load<GameObject>("Else/UI_DoTween");
 		combatHarm_GameObject = Resources.Load<GameObject>("Else/Combat_HarmInfo");
 
 		// Transform.Find also finds inactive children, so these pages may start hidden.
