@@ -76,16 +76,16 @@ public class Combat_Equip_Effect : MonoBehaviour
     /// </summary>
     void Equip_NingYe_Start()
     {
-        long numedit = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_NingYe, XMLManage.instance.data_0));
-        if (numedit >= 2000)
+        long equipRank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_NingYe, XMLManage.instance.data_0));
+        if (equipRank >= 2000)
         {
             equip_NingYe_Num = 3;
         }
-        else if(numedit>=400)
+        else if(equipRank>=400)
         {
             equip_NingYe_Num = 2;
         }
-        else if (numedit >= 1)
+        else if (equipRank >= 1)
         {
             equip_NingYe_Num = 1;
         }
@@ -98,25 +98,25 @@ public class Combat_Equip_Effect : MonoBehaviour
     //幽灵之链
     long Equip_YouLingZhiLian(long harmnum, Enum_HarmType harmtype)
     {
-        long neidinggailvup = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_YouLingZhiLian, XMLManage.instance.data_0));
+        long equipRank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_YouLingZhiLian, XMLManage.instance.data_0));
         // Range(1, 100) on ints yields 1 to 99, so "< 12" is 11 chances in 99, not 12%.
         int suijishu = UnityEngine.Random.Range(1, 100);
-        if (neidinggailvup >= 50000 && suijishu < 12)
+        if (equipRank >= 50000 && suijishu < 12)
         {
             ShowCombatInfo.instance.ShowHeroHelper("幽灵之链");
             harmnum = 0L;
         }
-        else if (neidinggailvup >= 10000 && suijishu < 10)
+        else if (equipRank >= 10000 && suijishu < 10)
         {
             ShowCombatInfo.instance.ShowHeroHelper("幽灵之链");
             harmnum = 0L;
         }
-        else if (neidinggailvup >= 500 && suijishu < 8)
+        else if (equipRank >= 500 && suijishu < 8)
         {
             ShowCombatInfo.instance.ShowHeroHelper("幽灵之链");
             harmnum = 0L;
         }
-        else if (neidinggailvup >= 1 && suijishu < 5)
+        else if (equipRank >= 1 && suijishu < 5)
         {
             ShowCombatInfo.instance.ShowHeroHelper("幽灵之链");
             harmnum = 0L;
@@ -148,25 +148,25 @@ public class Combat_Equip_Effect : MonoBehaviour
     //黄金马蹄铁
     public void Equip_HuangJinMaTiTie()
     {
-        long numedit = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_HuangJinMaTiTie, XMLManage.instance.data_0));
+        long equipRank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_HuangJinMaTiTie, XMLManage.instance.data_0));
 
         // Flat speed bonus by tier, applied once per fight from Combat_StartEquip.
-        if (numedit >= 100000)
+        if (equipRank >= 100000)
         {
             ShowCombatInfo.instance.ShowHeroHelper("黄金马蹄铁");
             Boss_Dare.instance.Hero_Speed += 1000L;
         }
-        else if (numedit >= 10000)
+        else if (equipRank >= 10000)
         {
             ShowCombatInfo.instance.ShowHeroHelper("黄金马蹄铁");
             Boss_Dare.instance.Hero_Speed += 500L;
         }
-        else if (numedit >= 500)
+        else if (equipRank >= 500)
         {
             ShowCombatInfo.instance.ShowHeroHelper("黄金马蹄铁");
             Boss_Dare.instance.Hero_Speed += 300L;
         }
-        else if (numedit >= 1)
+        else if (equipRank >= 1)
         {
             ShowCombatInfo.instance.ShowHeroHelper("黄金马蹄铁");
             Boss_Dare.instance.Hero_Speed += 100L;
@@ -176,30 +176,30 @@ public class Combat_Equip_Effect : MonoBehaviour
     //精灵短笛
     public long Equip_JingLingDuanDi(long harmnum, Enum_HarmType harmtype)
     {
-        long gaunjigaily = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_JingLingDuanDi, XMLManage.instance.data_0));
+        long equipRank = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(XMLManage.instance.equip_JingLingDuanDi, XMLManage.instance.data_0));
         // Range(0, 100) yields 0 to 99, so "< 60" is exactly 60%.
         int suijishu = UnityEngine.Random.Range(0, 100);
-        if (gaunjigaily >= 100000 && suijishu < 60)
+        if (equipRank >= 100000 && suijishu < 60)
         {
             ShowCombatInfo.instance.ShowHeroHelper("精灵短笛");
             // Subtracts twice the level; Combat_HarmNum_BaoHu is applied to the result of that
             // subtraction, which can be negative.
-            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - gaunjigaily * 2);
+            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - equipRank * 2);
         }
-        else if (gaunjigaily >= 10000 && suijishu < 50)
+        else if (equipRank >= 10000 && suijishu < 50)
         {
             ShowCombatInfo.instance.ShowHeroHelper("精灵短笛");
-            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - gaunjigaily * 2);
+            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - equipRank * 2);
         }
-        else if (gaunjigaily >= 500 && suijishu < 40)
+        else if (equipRank >= 500 && suijishu < 40)
         {
             ShowCombatInfo.instance.ShowHeroHelper("精灵短笛");
-            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - gaunjigaily * 2);
+            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - equipRank * 2);
         }
-        else if (gaunjigaily >= 1 && suijishu < 30)
+        else if (equipRank >= 1 && suijishu < 30)
         {
             ShowCombatInfo.instance.ShowHeroHelper("精灵短笛");
-            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - gaunjigaily * 2);
+            harmnum = Boss_Dare.instance.Combat_HarmNum_BaoHu(harmnum - equipRank * 2);
         }
         return harmnum;
     }

@@ -209,20 +209,20 @@ public class GameTimeData : MonoBehaviour
         }
     }
     //游戏开启托管信息
-    void GameStart_Info(bool b,int interval,long exp,long crystal,long equip)
+    void GameStart_Info(bool offline,int interval,long exp,long crystal,long equip)
     {
         // The interval shown is the capped value, not the raw offline time.
-        string dd=interval.ToString("N0");
-        string ee=UISwitchManage.instance.NumDispose(exp);
-        string ff=crystal.ToString("N0");
-        string gg=equip.ToString("N0");
+        string str_Interval=interval.ToString("N0");
+        string str_Exp=UISwitchManage.instance.NumDispose(exp);
+        string str_Crystal=crystal.ToString("N0");
+        string str_Equip=equip.ToString("N0");
 
-        if(b==true)
+        if(offline==true)
         {
-            string ss=gameStart_Detail+"\n您已离线<color=red>"+dd+"</color>秒\n获得经验<color=red>"+ee+"</color>\n获得水晶<color=red>"
-            +ff+"</color>\n获得圣物<color=red>"+gg+"</color>";
+            string str_Detail=gameStart_Detail+"\n您已离线<color=red>"+str_Interval+"</color>秒\n获得经验<color=red>"+str_Exp+"</color>\n获得水晶<color=red>"
+            +str_Crystal+"</color>\n获得圣物<color=red>"+str_Equip+"</color>";
 
-            UISwitchManage.instance.ShowDetail(ss);
+            UISwitchManage.instance.ShowDetail(str_Detail);
         }
         else
         {
