@@ -14,7 +14,7 @@ public class FightTests
     static bool Number(string text) { return text.StartsWith("+") || text.StartsWith("-"); }
 
     [Fact]
-    public void Job03_AutomaticFight()
+    public void AutomaticFight()
     {
         Play.Start(("hero_Attack", 100), ("hero_Speed", 10000), ("hero_Exp", 90));
         Play.RunTo(0.5);
@@ -75,7 +75,7 @@ public class FightTests
     }
 
     [Fact]
-    public void Job04_HeroSkills()
+    public void HeroSkills()
     {
         Play.Start(("bossBG_key", "幽灵"), ("hero_Blood", 100), ("hero_Speed", 1),
             ("skill_JiChu_TiZhiXunLian", 1), ("skill_JiChu_LiLiangXunLian", 1), ("skill_JiChu_NaiLiXunLian", 1),
@@ -103,7 +103,7 @@ public class FightTests
     [InlineData("狼猿", "结合体", "")]
     [InlineData("食人魔", "腐液 魔肤", "吞噬")]
     [InlineData("树怪", "枯木逢春 缠绕 惧魔", "开枝散叶")]
-    public void Job05_BossTraits(string boss, string certain, string possible)
+    public void BossTraits(string boss, string certain, string possible)
     {
         Play.Start(("bossBG_key", boss), ("hero_Blood", 1000000), ("hero_Speed", 100000), ("skill_YuanSu_HuoQiuShu", 1));
         Play.RunTo(5.9);
@@ -160,7 +160,7 @@ public class FightTests
     }
 
     [Fact]
-    public void Job06_GearBonuses()
+    public void GearBonuses()
     {
         Play.Start(("gear_WuQi_Property", 50), ("gear_TouKui_Property", 50), ("gear_HuJia_Property", 50),
             ("gear_ZhanXue_Property", 50), ("hero_Defend", 2));
@@ -173,7 +173,7 @@ public class FightTests
     }
 
     [Fact]
-    public void Job07_RelicEffects()
+    public void RelicEffects()
     {
         Play.Start(("bossBG_key", "狼猿"), ("hero_Blood", 10000), ("equip_NingYe", 1), ("equip_ShangRenJinBi", 100),
             ("equip_HuangJinMaTiTie", 1), ("equip_MoShi", 1), ("equip_MuYuanLingLu", 1));

@@ -10,7 +10,7 @@ public class PanelTests
     const string Gear = "Canvas/MenuContent/GearContent/In/gear_WuQi_Property/";
 
     [Fact]
-    public void Job08_BossList()
+    public void BossList()
     {
         Play.Start();
         Play.RunTo(0.1);
@@ -41,7 +41,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job09_HeroGrowth()
+    public void HeroGrowth()
     {
         Play.Start(("hero_Grow", 57), ("hero_Rank", 10), ("resource_crystal_num", 150));
         Play.RunTo(0.1);
@@ -106,7 +106,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job10_SkillUpgrade()
+    public void SkillUpgrade()
     {
         Play.Start(("resource_crystal_num", 100));
         Play.RunTo(0.1);
@@ -137,7 +137,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job11_GearForge()
+    public void GearForge()
     {
         Play.Start(("resource_crystal_num", 1000));
         Play.RunTo(0.1);
@@ -176,7 +176,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job12_RelicRows()
+    public void RelicRows()
     {
         Play.Start(("hero_Attack", 100), ("hero_Speed", 10000));
         Play.RunTo(0.1);
@@ -190,7 +190,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job13_Crystals()
+    public void Crystals()
     {
         Play.Start(("resource_crystal_num", 1234));
         Play.RunTo(0.1);
@@ -206,7 +206,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job14_BraveGuard()
+    public void BraveGuard()
     {
         WindRewardVideoAdvertisement.Instance().fill = true;
         Play.Start(("resource_vip_num", 100), ("bossBG_key", "食人魔"));
@@ -245,7 +245,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Job18_DamageNumberToggle()
+    public void DamageNumberToggle()
     {
         string save = Play.Start(("bossBG_key", "幽灵"), ("hero_Speed", 10000));
         Play.RunTo(0.5);

@@ -8,7 +8,7 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void Job01_Start()
+    public void Start()
     {
         string save = Play.Start();
         Play.RunTo(0.1);
@@ -39,7 +39,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job02_Menu()
+    public void Menu()
     {
         Play.Start();
         Play.RunTo(0.1);
@@ -60,7 +60,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job15_OfflineEarnings()
+    public void OfflineEarnings()
     {
         Play.Start(("Last_Time_", DateTime.Now.AddSeconds(-1000).ToString()), ("boss_ShiLaiMu", 7));
         Play.RunTo(0.2);
@@ -101,7 +101,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job16_ClockAndVersionChecks()
+    public void ClockAndVersionChecks()
     {
         Play.Start();
         Play.RunTo(2.9);
@@ -127,7 +127,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job17_StoryIntro()
+    public void StoryIntro()
     {
         Play.Start();
         Play.RunTo(1.0);
@@ -142,7 +142,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job19_QuitWithTwoBackPresses()
+    public void QuitWithTwoBackPresses()
     {
         Play.Start();
         Play.RunTo(0.5);
@@ -169,7 +169,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job20_PopUps()
+    public void PopUps()
     {
         Play.Start(("bossBG_key", "食人魔"));
         Play.RunTo(0.1);
@@ -192,7 +192,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job21_SaveEncoding()
+    public void SaveEncoding()
     {
         Play.Start();
         string code = XMLManage.instance.DataDispose(305);
@@ -222,7 +222,7 @@ public class StartTests
     }
 
     [Fact]
-    public void Job22_IsSameOrSubclassOf()
+    public void IsSameOrSubclassOf_TypesSubclassesAndInterfaces()
     {
         Play.Start();
         Component text = Play.Find("Canvas/BossBG/Boss").GetComponent<Text>();
