@@ -52,8 +52,8 @@ public class BossItem : MonoBehaviour
     public void BossUpdate()
     {
         // Reads the count saved under the boss's game name, not item_Boss.BossTime.
-        long temp = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(item_Boss.GameName, XMLManage.instance.data_0));
-        m_Transform.Find("Time/Number").GetComponent<Text>().text = temp.ToString();
+        long time = XMLManage.instance.DataDispose(XMLManage.instance.DataRead(item_Boss.GameName, XMLManage.instance.data_0));
+        m_Transform.Find("Time/Number").GetComponent<Text>().text = time.ToString();
     }
 
 

@@ -81,8 +81,8 @@ public class Combat_HeroAndBoss : MonoBehaviour
             ShowCombatInfo.instance.ShowHeroDefend("吞噬");
             // The boss heals by whatever damage Combat_Hero_Defend returns after the hero's
             // defences, so a fully blocked bite heals nothing.
-            long temp = Boss_Dare.instance.Combat_Hero_Defend(harmnum, Enum_HarmType.物理);
-            Boss_Dare.instance.Combat_Boss_BloodAdd(temp);
+            long bloodLoss = Boss_Dare.instance.Combat_Hero_Defend(harmnum, Enum_HarmType.物理);
+            Boss_Dare.instance.Combat_Boss_BloodAdd(bloodLoss);
         }
         if (Boss_Dare.instance.bool_boss_switch)
         {
